@@ -1,0 +1,7 @@
+namespace Select
+{
+    class TimeClass
+    {
+        public TimeClass() { }
+    }
+}

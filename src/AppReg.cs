@@ -62,7 +62,7 @@ namespace Select
         /// <returns></returns>
         public static string getMNum()
         {
-            return (AppReg.getCpu() + AppReg.GetDiskVolumeSerialNumber()).Substring(0, 24);
+            return (AppReg.getCpu() + AppReg.GetDiskVolumeSerialNumber()).PadRight(24, '0').Substring(0, 24);
         }
 
         /// <summary>  

@@ -61,7 +61,7 @@ namespace Select
             for (int i = 0; i < Arrays.GetLength(0); i++)
             {
 
-                if (File.Exists(HelperSQL .GetDBSet()+"\\" + Arrays[i].ToString() + ".sql"))
+                if (File.Exists(Path.Combine(HelperSQL .GetDBSet(), Arrays[i].ToString() + ".sql")))
                 {
                     DataRow dr = dt.NewRow();
                     dr[0] = Arrays[i].ToString();

@@ -10,6 +10,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using DALVALOR;
+using ZYDLL;
 
 namespace Select
 {
@@ -93,6 +94,10 @@ namespace Select
                 }
             }
             txtECSQL.SetHighlighting("SQL");
+            //SQL代码框折叠：文本变化时重算折叠标记
+            txtECSQL.Document.FoldingManager.FoldingStrategy = new MingFolding();
+            txtECSQL.TextChanged += (s, ev) => txtECSQL.Document.FoldingManager.UpdateFoldings(null, null);
+            txtECSQL.Document.FoldingManager.UpdateFoldings(null, null);
         }
         /// <summary>
         /// 载入语法高亮显示配置文件
@@ -100,7 +105,7 @@ namespace Select
         private void LoadHighlightingProvider()
         {
             //加载语法高亮显示配置文件的目录
-            ICSharpCode.TextEditor.Document.FileSyntaxModeProvider fsmProvider = new ICSharpCode.TextEditor.Document.FileSyntaxModeProvider(Application.StartupPath + "\\HighLighting");
+            ICSharpCode.TextEditor.Document.FileSyntaxModeProvider fsmProvider = new ICSharpCode.TextEditor.Document.FileSyntaxModeProvider(Path.Combine(Application.StartupPath, "HighLighting"));
             ICSharpCode.TextEditor.Document.HighlightingManager.Manager.AddSyntaxModeFileProvider(fsmProvider);
 
             //此属性的值必须为已经载入的配置文件名，否则显示的为没有语法高亮显示
@@ -115,11 +120,11 @@ namespace Select
             {
                 return false;
             }
-            if (!Directory.Exists(Environment.CurrentDirectory + "\\" + HelperSQL.GetDBSet()))
+            if (!Directory.Exists(Path.Combine(Environment.CurrentDirectory, HelperSQL.GetDBSet())))
             {
                 return false;
             }
-            foreach (string file in Directory.GetFiles(Environment.CurrentDirectory + "\\" + HelperSQL.GetDBSet(), "*.sql"))
+            foreach (string file in Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, HelperSQL.GetDBSet()), "*.sql"))
             {
                 //"--"开头表示TAG不显示
                 if (Path.GetFileNameWithoutExtension(file).Substring(0, 2) != "--")
@@ -129,9 +134,9 @@ namespace Select
 
             }
             dt = ArrayToDataTable.Convert(new string[] { "Name", "Path" }, ArrayToDataTable.StringToOneArray(dbName));
-            cboReport.DataSource = DtSelectTop(100,dt);
             cboReport.DisplayMember = "Name";
             cboReport.ValueMember = "Path";
+            cboReport.DataSource = DtSelectTop(100,dt);
             return true;
         }
         /// <summary>
@@ -165,7 +170,7 @@ namespace Select
                 return;
             }
             this.txtECSQL.BackColor = SystemColors.Window;
-            sql = File.ReadAllText(HelperSQL.GetDBSet() + "\\"+ cboReport.SelectedValue.ToString(), Encoding.Default);
+            sql = File.ReadAllText(Path.Combine(HelperSQL.GetDBSet(), cboReport.SelectedValue.ToString()), Encoding.Default);
             connStr = HelperSQL.connStr;
             string repStr = sql;
             //where1=1 替换
@@ -508,11 +513,11 @@ namespace Select
                 LoadControl(lbBefore, txtBefore, "");
             }
 
-            if (!File.Exists(HelperSQL.GetDBSet() + "\\" + cboReport.Text + ".ini"))
+            if (!File.Exists(Path.Combine(HelperSQL.GetDBSet(), cboReport.Text + ".ini")))
             {
                 return;
             }
-            string[] allText = File.ReadAllLines(HelperSQL.GetDBSet() + "\\" + cboReport.Text + ".ini", Encoding.Default);
+            string[] allText = File.ReadAllLines(Path.Combine(HelperSQL.GetDBSet(), cboReport.Text + ".ini"), Encoding.Default);
             //日期没选择时
             if (allText.Length <= 6)
             {
@@ -543,7 +548,7 @@ namespace Select
             }
             if (cboReport.SelectedValue.ToString() != "System.Data.DataRowView")
             {
-                txtECSQL.Text = File.ReadAllText(HelperSQL.GetDBSet() + "\\" + cboReport.SelectedValue.ToString(), Encoding.Default);
+                txtECSQL.Text = File.ReadAllText(Path.Combine(HelperSQL.GetDBSet(), cboReport.SelectedValue.ToString()), Encoding.Default);
             }
         }
         /// <summary>
@@ -689,20 +694,20 @@ namespace Select
         //SQL:打开记事本编辑SQL
         private void tsmiSQL_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("notepad.exe",Environment.CurrentDirectory +"\\" + HelperSQL.GetDBSet() + "\\" + cboReport.Text+".sql");
+            System.Diagnostics.Process.Start("notepad.exe",Path.Combine(Environment.CurrentDirectory, HelperSQL.GetDBSet(), cboReport.Text+".sql"));
         }
 
         //SQLPATH:打开配置目录
         private void tsmiPath_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", Environment.CurrentDirectory + "\\" + HelperSQL.GetDBSet());
+            System.Diagnostics.Process.Start("explorer.exe", Path.Combine(Environment.CurrentDirectory, HelperSQL.GetDBSet()));
 
         }
 
         //INI:打开ini配置文件
         private void cmsIni_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("notepad.exe", Environment.CurrentDirectory + "\\" + HelperSQL.GetDBSet() + "\\" + cboReport.Text + ".ini");
+            System.Diagnostics.Process.Start("notepad.exe", Path.Combine(Environment.CurrentDirectory, HelperSQL.GetDBSet(), cboReport.Text + ".ini"));
         }
         //复制查询SQL到剪贴板
         private void tsmCopy_Click(object sender, EventArgs e)

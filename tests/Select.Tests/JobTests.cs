@@ -41,13 +41,14 @@ namespace Select.Tests
         {
             Ui.Run(() =>
             {
-                Ui.Report("dates", Ui.OrdersSql, "从;day >= 'tortevo'", "到;day <= 'tortevo'");
+                Ui.Report("dates", Ui.OrdersSql, "起;day >= 'tortevo'", "--止;day <= 'tortevo'");
                 Ui.Report("long", Ui.OrdersSql, Enumerable.Repeat("名称;name = 'tortevo'", 11).ToArray());
                 FrmMain f = Ui.Start();
                 Ui.Pick(f, "dates");
                 Assert.DoesNotContain(Enumerable.Range(1, 8), i => Ui.Get<TextBox>(f, "txt" + i).Enabled);
-                Assert.True(Ui.Get<DateTimePicker>(f, "dTP1").Enabled);
-                Assert.Equal("从：", Ui.Get<Label>(f, "lbDate1").Text);
+                Assert.Equal("起：", Ui.Get<Label>(f, "lbDate1").Text);
+                Assert.Equal("day >= 'tortevo'", Ui.Get<DateTimePicker>(f, "dTP1").Tag);
+                Assert.False(Ui.Get<DateTimePicker>(f, "dTP2").Enabled);
                 Ui.Pick(f, "long");
                 Assert.Contains("：配置文件行过多，请检查", Ui.Messages);
                 Assert.False(Ui.Get<TextBox>(f, "txt1").Enabled);
@@ -73,6 +74,8 @@ namespace Select.Tests
             Ui.Run(() =>
             {
                 FrmMain f = Ui.Query();
+                // 停用的文本框仍带着上一个报表的条件
+                Ui.Get<TextBox>(f, "txt2").Tag = "qty = tortevo";
                 for (int i = 1; i <= 4; i++)
                 {
                     Ui.Get<TextBox>(f, "txt" + i).Text = new[] { "O'N", "1", "8", "x" }[i - 1];

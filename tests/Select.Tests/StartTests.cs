@@ -45,7 +45,7 @@ namespace Select.Tests
         {
             Ui.Run(() =>
             {
-                HelperSQL.reg.DeleteValue("ExeCurrentSet");
+                HelperSQL.reg = null;
                 Directory.CreateDirectory(Path.Combine(Ui.Dir, "NewShop"));
                 File.WriteAllText(Path.Combine(Ui.Dir, "NewShop", "orders.sql"), Ui.OrdersSql);
                 FrmMain f = Ui.Start();

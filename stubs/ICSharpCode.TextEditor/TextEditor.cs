@@ -16,6 +16,8 @@ namespace ICSharpCode.TextEditor
             AcceptsTab = true;
             WordWrap = false;
             ScrollBars = ScrollBars.Both;
+            //不用文本框自带的右键菜单，让 ContextMenuStrip 生效
+            ContextMenu = null;
             Document = new DefaultDocument(this);
         }
 

@@ -145,17 +145,13 @@ namespace ICSharpCode.TextEditor.Document
         public FoldMarker(IDocument document, int startLine, int startColumn, int endLine, int endColumn, FoldType foldType, string foldText)
         {
             StartLine = startLine;
-            StartColumn = startColumn;
             EndLine = endLine;
-            EndColumn = endColumn;
             FoldType = foldType;
             FoldText = foldText;
         }
 
         public int StartLine { get; private set; }
-        public int StartColumn { get; private set; }
         public int EndLine { get; private set; }
-        public int EndColumn { get; private set; }
         public FoldType FoldType { get; private set; }
         public string FoldText { get; private set; }
     }

@@ -49,14 +49,8 @@ namespace Select.Tests
                 Directory.CreateDirectory(Path.Combine(Ui.Dir, "NewShop"));
                 File.WriteAllText(Path.Combine(Ui.Dir, "NewShop", "orders.sql"), Ui.OrdersSql);
                 FrmMain f = Ui.Start();
-                Ui.OnDialog = d =>
+                Ui.When<FrmServer>(s =>
                 {
-                    var s = d as FrmServer;
-                    if (s == null)
-                    {
-                        return false;
-                    }
-                    Ui.OnDialog = null;
                     Assert.Contains("NewShop", Ui.Get<ComboBox>(s, "cboName").Items.Cast<string>());
                     Ui.Get<ComboBox>(s, "cboName").Text = "NewShop";
                     Ui.Get<ComboBox>(s, "cboType").Text = "MySQL";
@@ -65,13 +59,9 @@ namespace Select.Tests
                     Ui.Get<TextBox>(s, "txtUid").Text = "seltest";
                     Ui.Get<TextBox>(s, "txtPwd").Text = "seltest123";
                     Ui.Get<ComboBox>(s, "cboColor").Text = "LightPink";
-                    s.BeginInvoke((Action)(() =>
-                    {
-                        Ui.Raise(Ui.Get<Label>(s, "lbSet"), "OnDoubleClick", EventArgs.Empty);
-                        s.Close();
-                    }));
-                    return true;
-                };
+                    Ui.Raise(Ui.Get<Label>(s, "lbSet"), "OnDoubleClick", EventArgs.Empty);
+                    s.Close();
+                });
                 Ui.Get<ToolStripStatusLabel>(f, "tssl3").PerformClick();
                 Assert.Equal("NewShop", HelperSQL.GetDBSet());
                 Assert.Equal("server=127.0.0.1;database=seltest;uid=seltest;pwd=seltest123", HelperSQL.connStr);
@@ -98,23 +88,13 @@ namespace Select.Tests
             {
                 Ui.Report("orders", Ui.OrdersSql, Ui.OrdersIni);
                 FrmMain f = Ui.Start();
-                Ui.OnDialog = d =>
+                Ui.When<FrmReg>(r =>
                 {
-                    var r = d as FrmReg;
-                    if (r == null)
-                    {
-                        return false;
-                    }
-                    Ui.OnDialog = null;
                     Assert.Equal(AppReg.getMNum(), Ui.Get<TextBox>(r, "txtMNum").Text);
-                    r.BeginInvoke((Action)(() =>
-                    {
-                        Ui.Get<Button>(r, "btnReg").PerformClick();
-                        Ui.Get<TextBox>(r, "txtSN").Text = "MADE-UP-CODE";
-                        Ui.Get<Button>(r, "btnReg").PerformClick();
-                    }));
-                    return true;
-                };
+                    Ui.Get<Button>(r, "btnReg").PerformClick();
+                    Ui.Get<TextBox>(r, "txtSN").Text = "MADE-UP-CODE";
+                    Ui.Get<Button>(r, "btnReg").PerformClick();
+                });
                 Ui.Get<ToolStripStatusLabel>(f, "tsslReg").PerformClick();
                 Assert.Equal(new[] { "提示：请输入注册码", "提示：注册码已保存，重新启动程序后生效" }, Ui.Messages);
                 Assert.Equal("MADE-UP-CODE", Helper.reg.GetValue("ExeSN"));

@@ -137,6 +137,21 @@ namespace Select.Tests
             }
         }
 
+        // 下一个 T 窗口打开后，在它的消息循环里答复
+        public static void When<T>(Action<T> answer) where T : Form
+        {
+            OnDialog = d =>
+            {
+                if (!(d is T))
+                {
+                    return false;
+                }
+                OnDialog = null;
+                d.BeginInvoke(answer, d);
+                return true;
+            };
+        }
+
         // SaveFileDialog 的答复：填入文件名并保存
         public static bool SaveAs(Form f, string path)
         {

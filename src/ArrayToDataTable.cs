@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Select
@@ -130,7 +131,7 @@ namespace Select
 
 
             int tempRow = tempStrArry.Length;
-            int tempColumns = tempStrArry2.Length;
+            int tempColumns = tempStrArry.Max(line => line.Split(new Char[] { ',' }).Length);//列数取最宽的一行，后面的行可能比第一行多
             string[,] tempArry = new string[tempRow, tempColumns];
 
 

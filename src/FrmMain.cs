@@ -127,7 +127,7 @@ namespace Select
             foreach (string file in Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, HelperSQL.GetDBSet()), "*.sql"))
             {
                 //"--"开头表示TAG不显示
-                if (Path.GetFileNameWithoutExtension(file).Substring(0, 2) != "--")
+                if (!Path.GetFileNameWithoutExtension(file).StartsWith("--", StringComparison.Ordinal))
                 {
                     dbName += Path.GetFileNameWithoutExtension(file) + ";";
                 }
@@ -403,7 +403,7 @@ namespace Select
             }
             else if (comB1.Text == "本周")
             {
-                dTP1.Value = now.AddDays(1 - Convert.ToInt32(now.DayOfWeek.ToString("d")));//周一
+                dTP1.Value = now.AddDays(0 - (Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7);//周一（周日为0，算作本周最后一天）
                 dTP2.Value = dTP1.Value.AddDays(6);
             }
             else if (comB1.Text == "本月")
@@ -601,7 +601,7 @@ namespace Select
         //DGV单击，选中单元格数据复制
         private void dgv1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (cBCopy.Checked && e.RowIndex != -1)
+            if (cBCopy.Checked && e.RowIndex != -1 && e.ColumnIndex != -1)
             {
                 Clipboard.SetDataObject(dgv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
                 var val = dgv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();

@@ -99,11 +99,13 @@ namespace Select
                     }
                     else
                     {
+                        txtServerType = "MSSQL";//默认连接字符串是SQL Server的
                         return "Data Source=.;Initial Catalog=master;Integrated Security=True";
                     }
                 }
                 catch (Exception ex)
                 {
+                    txtServerType = "MSSQL";
                     return "Data Source=.;Initial Catalog=master;Integrated Security=True";
                 }
             }
@@ -158,17 +160,19 @@ namespace Select
             //匹配原来项目
             try
             {
+                string conn = connStr;//先读连接字符串，同时取得服务器类型
                 if (txtServerType == "MSSQL")
                 {
-                    SqlDataAdapter sda = new SqlDataAdapter(sql, connStr);
+                    SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
                     sda.SelectCommand.Parameters.AddRange(ps);
                     sda.Fill(dt);
                 }
                 else
                 {
 
-                    MySqlDataAdapter sda = new MySqlDataAdapter(sql, connStr);
-                    sda.SelectCommand.Parameters.AddRange(ps);
+                    MySqlDataAdapter sda = new MySqlDataAdapter(sql, conn);
+                    foreach (SqlParameter p in ps)//MySQL不收SqlParameter，按名称和值转成MySQL参数
+                        sda.SelectCommand.Parameters.AddWithValue(p.ParameterName, p.Value);
                     sda.Fill(dt);
                 }
                 return "";
@@ -187,17 +191,19 @@ namespace Select
             try
             {
                 DataTable dt = new DataTable();
+                string conn = connStr;//先读连接字符串，同时取得服务器类型
                 if (txtServerType == "MSSQL")
                 {
-                    SqlDataAdapter sda = new SqlDataAdapter(sql, connStr);
+                    SqlDataAdapter sda = new SqlDataAdapter(sql, conn);
                     sda.SelectCommand.Parameters.AddRange(ps);
                     sda.Fill(dt);
                 }
                 else
                 {
 
-                    MySqlDataAdapter sda = new MySqlDataAdapter(sql, connStr);
-                    sda.SelectCommand.Parameters.AddRange(ps);
+                    MySqlDataAdapter sda = new MySqlDataAdapter(sql, conn);
+                    foreach (SqlParameter p in ps)//MySQL不收SqlParameter，按名称和值转成MySQL参数
+                        sda.SelectCommand.Parameters.AddWithValue(p.ParameterName, p.Value);
                     sda.Fill(dt);
                 }
                 return dt;

@@ -1,7 +1,10 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DALVALOR;
@@ -65,6 +68,15 @@ namespace Select.Tests
                 Assert.Equal(new object[] { "Anna", "Bob", "O'Neil", "Carla" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value));
                 Assert.Equal("行数：4", Ui.Get<ToolStripStatusLabel>(f, "tssl1").Text);
                 Assert.Equal(Color.SkyBlue, grid.AlternatingRowsDefaultCellStyle.BackColor);
+                // MySQL 带 SqlParameter；改成 MSSQL 方案后第一次调用就走 SQL Server（这里没有，查询失败）
+                Assert.Equal("O'Neil", HelperSQL.ExecSQLGetTable("select name from t_order where id = @id", new SqlParameter("@id", 3)).Rows[0][0]);
+                string mysql = HelperSQL.reg.GetValue(Ui.Scheme).ToString();
+                HelperSQL.reg.SetValue(Ui.Scheme, "MSSQL" + mysql.Substring(5));
+                Assert.Null(HelperSQL.ExecSQLGetTable("select 1"));
+                HelperSQL.reg.SetValue(Ui.Scheme, mysql);
+                Assert.NotNull(HelperSQL.ExecSQLGetTable("select 1"));
+                HelperSQL.reg.SetValue(Ui.Scheme, "MSSQL" + mysql.Substring(5));
+                Assert.NotEqual("", HelperSQL.ExecSQLGetTable("select 1", new DataTable()));
             });
         }
 
@@ -186,6 +198,7 @@ namespace Select.Tests
                 shortcut.Text = "本周";
                 Assert.Equal(DayOfWeek.Monday, from.Value.DayOfWeek);
                 Assert.Equal(6, (to.Value.Date - from.Value.Date).Days);
+                Assert.InRange(today, from.Value.Date, to.Value.Date);
                 shortcut.Text = "本月";
                 Assert.Equal(today.ToString("yyyy-MM-01") + "~" + today.AddDays(1 - today.Day).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd"), range());
                 shortcut.Text = "本季度";
@@ -203,6 +216,8 @@ namespace Select.Tests
             {
                 FrmMain f = Ui.Query();
                 var grid = Ui.Get<DataGridView>(f, "dgv1");
+                // Windows 单击行标题时 ColumnIndex 为 -1（Mono 不触发，直接调用处理方法）
+                f.GetType().GetMethod("dgv1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(-1, 2) });
                 Ui.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 2));
                 Assert.Equal("O'Neil", Clipboard.GetText());
                 Assert.Equal("O'Neil", Ui.Get<ToolStripStatusLabel>(f, "tssl4").Text);

@@ -20,9 +20,13 @@ namespace Select.Tests
                 Ui.Report("orders", Ui.OrdersSql, Ui.OrdersIni);
                 Ui.Report("--hidden", Ui.OrdersSql);
                 Ui.Report("stock", "select 1 where 1=1");
+                Ui.Report("x", "select 1 where 1=1");
                 FrmMain f = Ui.Start();
                 var names = ((DataTable)Ui.Get<ComboBox>(f, "cboReport").DataSource).Rows.Cast<DataRow>().Select(r => r["Name"]).OrderBy(n => n);
-                Assert.Equal(new[] { "orders", "stock" }, names);
+                Assert.Equal(new[] { "orders", "stock", "x" }, names);
+                // 二维数组的列数取最宽的一行
+                var two = (string[,])typeof(FrmMain).Assembly.GetType("Select.ArrayToDataTable").GetMethod("StringToTwoArray").Invoke(null, new object[] { "a\r\nb,c" });
+                Assert.Equal("c", two[1, 1]);
                 Assert.EndsWith("（试用倒计时：45天）", f.Text);
                 Assert.True(Ui.Get<Button>(f, "btnQuery").Enabled);
                 Assert.Equal("注册", Ui.Get<ToolStripStatusLabel>(f, "tsslReg").Text);

@@ -75,7 +75,6 @@ namespace Select
         public static DataTable Convert(string[,] Arrays)
         {
             DataTable dt = new DataTable();
-            int ColumnNamesLength = Arrays.GetLength(0);//列 名数组长度
             int DBNamesLength = Arrays.GetLength(1);//列数组长度
             for (int j = 0; j < DBNamesLength; j++)
             {
@@ -104,7 +103,6 @@ namespace Select
         /// <returns></returns>
         public static string[] StringToOneArray(string str)
         {
-            int l = str.Length;
             string[] strArry = str.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             int tempRow = strArry.Length;
             string[] tp = new string[tempRow];

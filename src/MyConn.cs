@@ -103,7 +103,7 @@ namespace Select
                         return "Data Source=.;Initial Catalog=master;Integrated Security=True";
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     txtServerType = "MSSQL";
                     return "Data Source=.;Initial Catalog=master;Integrated Security=True";
@@ -157,7 +157,6 @@ namespace Select
         //返回影响的行数 DataTable
         public static string ExecSQLGetTable(string sql, DataTable dt, params SqlParameter[] ps)
         {
-            //匹配原来项目
             try
             {
                 string conn = connStr;//先读连接字符串，同时取得服务器类型
